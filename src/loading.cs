@@ -37,6 +37,6 @@ public class loading : MonoBehaviour
 	{
 		// Stream progress runs 0 to 1, so the wait is at most one second.
 		yield return new WaitForSeconds(sec);
-		Application.LoadLevel("Level"+Menu.Levelnumber);
+		Application.LoadLevel("Level"+levelnumber);
 	}
 }
