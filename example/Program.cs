@@ -5,7 +5,7 @@ public static class Program
 	public static void Main (string[] args)
 	{
 		Boot (args[0]);
-		try { GameConfigs.mee.showOurAd (); } catch (System.Exception e) { Debug.Log (e.Message); }
+		GameConfigs.mee.showOurAd ();
 		GameConfigs.mee.ShowAd ();
 		GameConfigs.mee.ShowUnityAd ();
 		Menu (args.Length > 3 ? new Vector3 (float.Parse (args[2]), float.Parse (args[3]), 0) : null);

@@ -87,7 +87,7 @@ public class GameConfigs : MonoBehaviour
 
 	public void showOurAd ()
 	{
-		if (Application.internetReachability != NetworkReachability.NotReachable && PlayerPrefs.GetInt("NoAdsBuy") != 1) {
+		if (Application.internetReachability != NetworkReachability.NotReachable && PlayerPrefs.GetInt("NoAdsBuy") != 1 && MenuAdValue != null) {
 			if (ourad == 0) {
 				ourad = 2;
 				ImageLoader.mee.loadImageForMenuAd (MenuAdValue[0],menuAdImgPath);

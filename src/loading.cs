@@ -7,6 +7,7 @@ public class loading : MonoBehaviour
 	public static string levelname;
 	public static int levelnumber;
 	GUITexture bg;
+	bool loadStarted;
 	
 	void Awake()
 	{
@@ -30,7 +31,11 @@ public class loading : MonoBehaviour
 	void Update()
 	{
 		float progress = Application.GetStreamProgressForLevel(""+levelname );
-		StartCoroutine(waittoload(progress));
+		if (progress == 1 && !loadStarted)
+		{
+			loadStarted = true;
+			StartCoroutine(waittoload(progress));
+		}
 	}
 	
 	IEnumerator waittoload(float sec)

@@ -1,4 +1,4 @@
-// Small replacement for iTween: moves at once, as no time passes in the stand-in engine.
+// Small replacement for iTween: moves at once.
 using System.Collections;
 using UnityEngine;
 
