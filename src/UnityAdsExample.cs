@@ -12,8 +12,7 @@ public class UnityAdsExample : MonoBehaviour
     // Use this for initialization
     void Start()
     {
-        string gameId = null;
-        gameId = androidGameId;
+        string gameId = androidGameId;
   
         // Skips platforms without ad support and avoids initializing twice.
         if (Advertisement.isSupported && !Advertisement.isInitialized)
